@@ -126,3 +126,22 @@ public class youdaofanyiExplain {
         }
     }
 }
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+public class youdaofanyiTranslation {
+    
+    private string paragraphField;
+
+    public string paragraph {
+        get {
+            return this.paragraphField;
+        }
+        set {
+            this.paragraphField = value;
+        }
+    }
+}

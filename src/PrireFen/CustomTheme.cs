@@ -92,11 +92,12 @@ namespace PrireFen
             catch
             {
                 // Any load or lookup failure lands here; values assigned before the failure are
-                // overwritten except captionColor.
+                // overwritten.
                 customFontColor = "Black";
                 userCustomTheme = "White";
                 navigatiomStripColor = "Gainsboro";
                 navigatiomStrip_Logo = "true";
+                captionColor = "true";
             }
         }
     }

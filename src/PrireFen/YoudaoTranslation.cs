@@ -41,6 +41,11 @@ namespace PrireFen
         System.Data.DataSet ds = new System.Data.DataSet();
         #endregion
 
+        public YoudaoTranslation()
+        {
+            timer_Elapsed = timerElapsed;
+        }
+
 
         /// <summary>
         /// 重置
@@ -62,7 +67,8 @@ namespace PrireFen
         /// <param name="keyfrom"></param>
         private void GetAPIKey(out string key, out string keyfrom)
         {
-            ds.ReadXml("bin\\YouDaoTranslationList");
+            if (ds.Tables.Count == 0)
+                ds.ReadXml("bin\\YouDaoTranslationList");
             key = "";
             keyfrom = "";
 
@@ -120,8 +126,8 @@ namespace PrireFen
         public string YDTranslation(string sstr)
         {
             GetAPIKey(out key, out keyfrom);
-            // The key list is saved only when the tally equals exactly 20.
-            if (cCount == 20)
+            // The key list is saved once the tally reaches 20.
+            if (cCount >= 20)
             {
                 this.timerElapsed(null, null);
             }
@@ -182,6 +188,7 @@ namespace PrireFen
             System.IO.Stream strem = webRequest.GetResponse().GetResponseStream();
             System.IO.StreamReader streamReader = new System.IO.StreamReader(strem, System.Text.Encoding.UTF8);
             string output = streamReader.ReadToEnd();
+            streamReader.Close();
             //根据xml返回的值反序列化：
             youdaofanyi yd = (youdaofanyi)CommonLibrary.XML.XMLEncodeHelper.Deserialize(output, typeof(youdaofanyi));
             if (yd.errorCode == 0)
@@ -236,6 +243,7 @@ namespace PrireFen
             System.IO.Stream strem = webRequest.GetResponse().GetResponseStream();
             System.IO.StreamReader streamReader = new System.IO.StreamReader(strem, System.Text.Encoding.UTF8);
             string output = streamReader.ReadToEnd();
+            streamReader.Close();
 
             //根据xml返回的值反序列化：
             youdaofanyi yd = (youdaofanyi)CommonLibrary.XML.XMLEncodeHelper.Deserialize(output,typeof(youdaofanyi));

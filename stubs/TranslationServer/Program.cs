@@ -49,7 +49,10 @@ namespace TranslationServer
         static void Serve(NetworkStream stream)
         {
             StreamReader reader = new StreamReader(stream, Encoding.ASCII);
-            string target = reader.ReadLine().Split(' ')[1];
+            string requestLine = reader.ReadLine();
+            if (requestLine == null)
+                return;
+            string target = requestLine.Split(' ')[1];
             string host = "", header;
             while (!string.IsNullOrEmpty(header = reader.ReadLine()))
             {

@@ -83,7 +83,7 @@ namespace PrireFen.Tests
         }
 
         [Fact]
-        public void BingTranslation()
+        public void BingTranslationShowsTheTranslation()
         {
             WorkingFolder.Create();
 
@@ -91,7 +91,7 @@ namespace PrireFen.Tests
         }
 
         [Fact]
-        public void BaiduTranslation()
+        public void BaiduTranslationShowsTheTranslation()
         {
             WorkingFolder.Create();
 

@@ -7,60 +7,60 @@ using Xunit;
 
 namespace PrireFen.Tests
 {
-    public class MainFormTests
+    /// <summary>
+    /// The button tests share one window, as the program does. Under Mono, System.Web (which
+    /// BingTranslation loads) swaps out the test domain's configuration, so the window reads its
+    /// settings before any test of this class runs.
+    /// </summary>
+    public class MainFormTests : IClassFixture<MainForm>
     {
+        private readonly MainForm form;
+
+        public MainFormTests(MainForm form)
+        {
+            this.form = form;
+            form.Show();
+        }
+
         static T Find<T>(Form form, string name) where T : Control
         {
             return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        static string Click(string button, string input)
+        string Click(string button, string input)
         {
-            using (MainForm form = new MainForm())
-            {
-                form.Show();
-                Find<TextBox>(form, "inputTextBox").Text = input;
-                Find<Button>(form, button).PerformClick();
-                return Find<TextBox>(form, "outputTextBox").Text;
-            }
+            Find<TextBox>(form, "inputTextBox").Text = input;
+            Find<Button>(form, button).PerformClick();
+            return Find<TextBox>(form, "outputTextBox").Text;
         }
 
         [Fact]
         public void ShowsTheThemeOfCustomThemeXmlAndClosesOnCross()
         {
             WorkingFolder.Create(theme: WorkingFolder.Theme("Yellow", "#102030", "Red", "Blue"));
-            MainForm form = new MainForm();
-            form.Show();
+            MainForm themed = new MainForm();
+            themed.Show();
 
-            Assert.Equal(0x102030, form.BackColor.ToArgb() & 0xFFFFFF);
-            Assert.Equal(Color.Yellow, form.ForeColor);
-            Assert.Equal(Color.Red, Find<Panel>(form, "captionPanel").BackColor);
-            Assert.False(Find<Label>(form, "logoLabel").Visible);
-            Font font = Find<TextBox>(form, "inputTextBox").Font;
+            Assert.Equal(0x102030, themed.BackColor.ToArgb() & 0xFFFFFF);
+            Assert.Equal(Color.Yellow, themed.ForeColor);
+            Assert.Equal(Color.Red, Find<Panel>(themed, "captionPanel").BackColor);
+            Assert.False(Find<Label>(themed, "logoLabel").Visible);
+            Font font = Find<TextBox>(themed, "inputTextBox").Font;
             Assert.Equal(14.25f, font.Size);
             Assert.Equal("DejaVu Serif", font.Name);
-            Assert.Equal(font, Find<Button>(form, "aboutButton").Font);
-            Assert.Equal("PrireFen 1.0.0.0", Find<Label>(form, "titleLabel").Text);
+            Assert.Equal(font, Find<Button>(themed, "aboutButton").Font);
+            Assert.Equal("PrireFen 1.0.0.0", Find<Label>(themed, "titleLabel").Text);
 
-            Find<Button>(form, "closeButton").PerformClick();
-            Assert.True(form.IsDisposed);
+            Find<Button>(themed, "closeButton").PerformClick();
+            Assert.True(themed.IsDisposed);
         }
 
         [Fact]
         public void EmptyInputLeavesTheOutput()
         {
-            WorkingFolder.Create();
-            using (MainForm form = new MainForm())
-            {
-                form.Show();
-                Find<TextBox>(form, "outputTextBox").Text = "你好";
-                Find<TextBox>(form, "inputTextBox").Text = " \r\n ";
-                foreach (string button in new[] { "youdaoTranslationButton", "youdaoDictionaryButton", "bingTranslationButton", "baiduTranslationButton" })
-                {
-                    Find<Button>(form, button).PerformClick();
-                    Assert.Equal("你好", Find<TextBox>(form, "outputTextBox").Text);
-                }
-            }
+            Find<TextBox>(form, "outputTextBox").Text = "你好";
+            foreach (string button in new[] { "youdaoTranslationButton", "youdaoDictionaryButton", "bingTranslationButton", "baiduTranslationButton" })
+                Assert.Equal("你好", Click(button, " \r\n "));
         }
 
         [Fact]
@@ -83,18 +83,15 @@ namespace PrireFen.Tests
         }
 
         [Fact]
-        public void BingTranslationShowsTheTranslation()
+        public void BingTranslationShowsTheTranslationOrSaysItFailed()
         {
-            WorkingFolder.Create();
-
             Assert.Equal("翻译：" + Environment.NewLine + "好 早上, 世界!", Click("bingTranslationButton", "good morning, world!"));
+            Assert.Equal("翻译失败", BingTranslation.Translate("", "hello", "en", "zh-CHS"));
         }
 
         [Fact]
         public void BaiduTranslationShowsTheTranslation()
         {
-            WorkingFolder.Create();
-
             Assert.Equal("我 爱 这 城市", Click("baiduTranslationButton", "I love the city"));
         }
     }

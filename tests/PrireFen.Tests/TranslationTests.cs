@@ -9,12 +9,6 @@ namespace PrireFen.Tests
     public class TranslationTests
     {
         [Fact]
-        public void BingSaysTranslationFailedWhenTheServiceRefuses()
-        {
-            Assert.Equal("翻译失败", BingTranslation.Translate("", "hello", "en", "zh-CHS"));
-        }
-
-        [Fact]
         public void YoudaoGivesNothingWhenErrorCodeIsNotZero()
         {
             WorkingFolder.Create(WorkingFolder.KeyList("", "", 0, "2026-01-01 00:00:00"));

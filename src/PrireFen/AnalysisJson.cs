@@ -15,9 +15,8 @@ namespace PrireFen
         {
             JObject jo = JObject.Parse(OneJsonCode);
             string translation = jo["trans_result"].ToString();//[{"src":"voip","dst":"(IPT) \u7f51\u7edc\u7535\u8bdd"}] //输出结果
-            // Assumes trans_result holds exactly one object; with more, the unbracketed text is
-            // not one object and Parse throws.
-            JObject oneCN = JObject.Parse(translation.Replace("[", " ").Replace("]", " "));//去除最外层的中括号[ ]
+            // Takes the first object of trans_result.
+            JObject oneCN = (JObject)JArray.Parse(translation)[0];//去除最外层的中括号[ ]
             string translat = oneCN["dst"].ToString();//只将键为dst的取出 
             return translat;
         }

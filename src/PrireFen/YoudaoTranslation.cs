@@ -75,12 +75,13 @@ namespace PrireFen
             if (ds != null && ds.Tables.Count > 0)
             {
                 int cou = 0;
+                int tried = 0;
                 DateTime time = new DateTime();
                 int ts = ds.Tables[0].Rows.Count;
                 // Once the index has passed the last row, rotation restarts at the first one.
                 if (ts == ckIndex)
                     ckIndex = 0;
-                while (ts > ckIndex)
+                while (tried++ < ts)
                 {
                     DataRow row = ds.Tables[0].Rows[ckIndex];
                     ckIndex++;
@@ -91,6 +92,8 @@ namespace PrireFen
                     // example, OClock 10:00 with 951 uses is skipped until 11:00.
                     if (DateTime.Now < time.AddHours(1.0) && cou > 950)
                     {
+                        if (ckIndex == ts)
+                            ckIndex = 0;
                         continue;
                     }
                     else

@@ -78,8 +78,10 @@ namespace PrireFen.Tests
         {
             WorkingFolder.Create();
 
-            Assert.Equal("翻译：\r\n书\r\n基本释义：\r\nn. 书；书籍\r\nv. 预订\r\n\r\n网络释义：\r\nbook\r\n书\r\n",
-                Click("youdaoDictionaryButton", "book"));
+            // Three lookups in a row: each must release its connection to the proxy.
+            for (int i = 0; i < 3; i++)
+                Assert.Equal("翻译：\r\n书\r\n基本释义：\r\nn. 书；书籍\r\nv. 预订\r\n\r\n网络释义：\r\nbook\r\n书\r\n",
+                    Click("youdaoDictionaryButton", "book"));
         }
 
         [Fact]

@@ -74,7 +74,7 @@ namespace CommonLibrary.XML
                 {
                     byte[] preamble = System.Text.Encoding.UTF8.GetPreamble();
                     string preambleString = System.Text.Encoding.UTF8.GetString(preamble);
-                    hasUnicodePreamble = Xml.StartsWith(preambleString);
+                    hasUnicodePreamble = Xml.StartsWith(preambleString, StringComparison.Ordinal);
                 }
                 throw new ApplicationException(string.Format("Couldn't parse XML: '{0}'; Contains BOM: {1}; Type: {2}.", Xml, hasUnicodePreamble, ThisType.FullName), ex);
             }

@@ -7,14 +7,14 @@ namespace PrireFen
 {
     class BingTranslation
     {
-        public static string Translate(string appId, string text_Translation, string text_Form, string text_To)
+        public static string Translate(string appId, string text_Translation, string text_From, string text_To)
         {
-            string link = "http://api.microsofttranslator.com/v2/Http.svc/Translate?appId=" + appId + "&text=" + System.Web.HttpUtility.UrlEncode(text_Translation) + "&from=" + text_Form + "&to=" + text_To+"";
-            System.Net.HttpWebRequest httpRuest = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(link);
+            string link = "http://api.microsofttranslator.com/v2/Http.svc/Translate?appId=" + appId + "&text=" + System.Web.HttpUtility.UrlEncode(text_Translation) + "&from=" + text_From + "&to=" + text_To;
+            System.Net.WebRequest httpRequest = System.Net.WebRequest.Create(link);
             System.Net.WebResponse WbResponse = null;
             try
             {
-                WbResponse = httpRuest.GetResponse();
+                WbResponse = httpRequest.GetResponse();
                 using (System.IO.Stream responseStream = WbResponse.GetResponseStream())
                 {
                     // The reply body is a single XML-serialized string, so it is read as

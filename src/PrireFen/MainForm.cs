@@ -109,7 +109,7 @@ namespace PrireFen
                 + SoftwareInformation.AssemblyCopyright + "\r\n\r\n"
                 + "主机名：" + OSInformation.InformationHostName() + "\r\n"
                 + "MAC：" + OSInformation.InformationMacAddress() + "\r\n"
-                + "时间：" + OSInformation.InformaitonNowTime() + "\r\n"
+                + "时间：" + OSInformation.InformationNowTime() + "\r\n"
                 + "系统：" + OSInformation.InformationVersion(), "关于");
         }
 

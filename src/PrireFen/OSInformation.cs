@@ -8,10 +8,7 @@ namespace PrireFen
     {
         public static string InformationHostName()
         {
-            string hostname;
-
-            hostname = Dns.GetHostName();
-            return hostname;
+            return Dns.GetHostName();
         }
         /// <summary>
         /// Returns the MAC of the first IP-enabled adapter that WMI lists, or "" when none is
@@ -26,40 +23,28 @@ namespace PrireFen
             ManagementObjectCollection moc = mc.GetInstances();
             foreach (ManagementObject mo in moc)
             {
-                if ((bool)mo["IPEnabled"] == true)
+                if ((bool)mo["IPEnabled"])
                 {
                     mac = mo["MacAddress"].ToString();
                     break;
                 }
             }
-            moc = null;
-            mc = null;
-
             return mac;
         }
         /// <summary>
         /// DateTime.Now is already local, so ToLocalTime leaves it unchanged. The text format
         /// follows the current culture.
         /// </summary>
-        public static string InformaitonNowTime()
+        public static string InformationNowTime()
         {
-            string time;
-
-            DateTime localTime = DateTime.Now;
-            localTime = localTime.ToLocalTime();
-            time = localTime.ToString();
-
-            return time;
+            return DateTime.Now.ToLocalTime().ToString();
         }
         /// <summary>
         /// Describes the platform and version, e.g. "Microsoft Windows NT 6.1.7601 Service Pack 1".
         /// </summary>
         public static string InformationVersion()
         {
-            string version;
-            OperatingSystem os = Environment.OSVersion;
-            version = os.ToString();
-            return version;
+            return Environment.OSVersion.ToString();
         }
     }
 }

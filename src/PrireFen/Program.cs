@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
-using System.Management;
 
 
 namespace PrireFen
@@ -20,8 +19,8 @@ namespace PrireFen
             // Named mutex shared by every process. WaitOne(0) returns true only when this process
             // gets ownership, so true means no other copy holds it.
             Mutex runOnly = new Mutex(false, "ThisShouldOnlyRunOnce");
-            bool runSoOnlyOnce = !runOnly.WaitOne(0, false);
-            if (!runSoOnlyOnce)
+            bool alreadyRunning = !runOnly.WaitOne(0, false);
+            if (!alreadyRunning)
             {
                 Application.Run(new MainForm());
                 // Keeps the mutex reachable until Run returns, so the collector cannot release it

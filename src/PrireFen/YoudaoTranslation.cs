@@ -147,7 +147,7 @@ namespace PrireFen
                 // Cuts each 180-character window at its last space, to avoid splitting words. For
                 // example, a space at index 170 gives a 170-character chunk, and the next chunk
                 // starts at i+170.
-                if (i + 180 < sstr.Length)
+                if (i + len < sstr.Length)
                 {
                     strtmp = sstr.Substring(i, len);
                     ck = strtmp.LastIndexOf(' ');
@@ -188,8 +188,8 @@ namespace PrireFen
             webRequest.Proxy = System.Net.WebRequest.GetSystemWebProxy();
             // Proxy credentials come from the ProxyUser and ProxyPassWord app settings.
             webRequest.Proxy.Credentials = new NetworkCredential(proxyUser, proxyPassWord);
-            System.IO.Stream strem = webRequest.GetResponse().GetResponseStream();
-            System.IO.StreamReader streamReader = new System.IO.StreamReader(strem, System.Text.Encoding.UTF8);
+            System.IO.Stream stream = webRequest.GetResponse().GetResponseStream();
+            System.IO.StreamReader streamReader = new System.IO.StreamReader(stream, System.Text.Encoding.UTF8);
             string output = streamReader.ReadToEnd();
             streamReader.Close();
             //根据xml返回的值反序列化：
@@ -243,8 +243,8 @@ namespace PrireFen
             System.Net.WebRequest webRequest = System.Net.WebRequest.Create(webUrl);
             webRequest.Proxy = System.Net.WebRequest.GetSystemWebProxy();
             webRequest.Proxy.Credentials = new NetworkCredential(proxyUser, proxyPassWord);
-            System.IO.Stream strem = webRequest.GetResponse().GetResponseStream();
-            System.IO.StreamReader streamReader = new System.IO.StreamReader(strem, System.Text.Encoding.UTF8);
+            System.IO.Stream stream = webRequest.GetResponse().GetResponseStream();
+            System.IO.StreamReader streamReader = new System.IO.StreamReader(stream, System.Text.Encoding.UTF8);
             string output = streamReader.ReadToEnd();
             streamReader.Close();
 

@@ -78,13 +78,13 @@ namespace PrireFen
                 int tried = 0;
                 DateTime time = new DateTime();
                 int ts = ds.Tables[0].Rows.Count;
-                // Once the index has passed the last row, rotation restarts at the first one.
-                if (ts == ckIndex)
-                    ckIndex = 0;
                 while (tried++ < ts)
                 {
                     DataRow row = ds.Tables[0].Rows[ckIndex];
                     ckIndex++;
+                    // Once the index has passed the last row, rotation restarts at the first one.
+                    if (ts == ckIndex)
+                        ckIndex = 0;
                     cou = int.Parse(row["TransCount"].ToString());
                     time = DateTime.Parse(row["OClock"].ToString());
 
@@ -92,8 +92,6 @@ namespace PrireFen
                     // example, OClock 10:00 with 951 uses is skipped until 11:00.
                     if (DateTime.Now < time.AddHours(1.0) && cou > 950)
                     {
-                        if (ckIndex == ts)
-                            ckIndex = 0;
                         continue;
                     }
                     else
